@@ -48,6 +48,9 @@ public class Pruebas {
 		Programa.Correr (1.5f);
 		foreach (var spawner in new[] { "spawnIzquierdo", "spawnDerecho" })
 			Assert.InRange (Buscar<MaloMovimiento> ("zombie " + spawner + " 0").velocidad, control.velMin, control.velMax);
+		Assert.Equal (2, control.cantidadZombies);
+		var zombie = GameObject.Find ("zombie spawnDerecho 0").transform.position;
+		Assert.True (zombie.x < 1200 && zombie.z < 675);
 	}
 
 	[Fact]
