@@ -22,7 +22,7 @@ public class lanzarBotellas : MonoBehaviour {
 	private controlDificultad control;
 	// Use this for initialization
 	void Start () {
-		animacion = GetComponent<controlPErsonaje> () as controlPErsonaje;
+		animacion = GetComponent<controlPErsonaje> ();
 		mascaraPiso = LayerMask.GetMask ("Piso");
 		yo = GetComponent<Rigidbody>();
 		UIbotellas = GameObject.Find ("cantBotellas").GetComponent<Text>();
@@ -44,8 +44,7 @@ public class lanzarBotellas : MonoBehaviour {
               if(touch.fingerId+1 != control.dedoMovimiento && control.dedoMovimiento!=90){
 				Ray rayo;
 				RaycastHit hit;
-				Touch touchBote = touch;
-				rayo = Camera.main.ScreenPointToRay(touchBote.position);
+				rayo = Camera.main.ScreenPointToRay(touch.position);
                     if (Physics.Raycast(rayo, out hit, 100))
                             {
 						destino = hit.point;
