@@ -11,9 +11,9 @@ public static class Programa {
 		var pantalla = args[0].Split ('x');
 		Screen.currentResolution = new Resolution { width = int.Parse (pantalla[0]), height = int.Parse (pantalla[1]) };
 		Cargar ("menu");
-		Correr (0.02f);
+		Correr (Time.deltaTime);
 		GameObject.Find ("Boton").GetComponent<controlResolucion> ().ponerla ();
-		Correr (0.02f);
+		Correr (Time.deltaTime);
 		var toques = args.Skip (1).Select (a => a.Split (',')).Select (p => new Vector2 (float.Parse (p[0]), float.Parse (p[1]))).ToArray ();
 		for (int i = 0; i < 40; i++) {
 			if (toques.Length > 0) Tocar (toques[i % toques.Length], 0);
@@ -28,7 +28,7 @@ public static class Programa {
 		Application.levels["menu"] = Menu;
 		Application.levels["mapa"] = Mapa;
 		Application.LoadLevel (nivel);
-		Correr (0.02f);
+		Correr (Time.deltaTime);
 	}
 
 	public static void Correr (float segundos) {
@@ -38,7 +38,7 @@ public static class Programa {
 	// A touch held for one frame.
 	public static void Tocar (Vector2 punto, int dedo) {
 		Input.touches = new[] { new Touch { fingerId = dedo, position = punto } };
-		Correr (0.02f);
+		Correr (Time.deltaTime);
 		Input.touches = new Touch[0];
 	}
 

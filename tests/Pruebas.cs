@@ -15,14 +15,14 @@ public class Pruebas {
 
 	static void Mapa () {
 		Programa.Cargar ("mapa");
-		Programa.Correr (0.02f);
+		Programa.Correr (Time.deltaTime);
 	}
 
 	[Fact]
 	public void TituloEscalaLaResolucionYMuestraElTexto () {
 		Screen.currentResolution = new Resolution { width = 1920, height = 1080 };
 		Programa.Cargar ("menu");
-		Programa.Correr (0.02f);
+		Programa.Correr (Time.deltaTime);
 		Assert.Equal (new[] { 1200, 675 }, new[] { Screen.width, Screen.height });
 		Assert.True (Screen.fullScreen);
 		Assert.NotNull (GameObject.Find ("Text"));
@@ -32,7 +32,7 @@ public class Pruebas {
 	public void PonerlaCargaElMapa () {
 		Programa.Cargar ("menu");
 		Buscar<controlResolucion> ("Boton").ponerla ();
-		Programa.Correr (0.02f);
+		Programa.Correr (Time.deltaTime);
 		Assert.Null (GameObject.Find ("Boton"));
 		Assert.NotNull (GameObject.Find ("controlDif"));
 	}
